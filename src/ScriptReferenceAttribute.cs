@@ -58,20 +58,17 @@ namespace NotesFor
             set { _scriptOrder = value; }
         }
 
-        public System.Web.UI.ScriptReference GetScriptReference()
+        public ScriptReference GetScriptReference()
         {
-            ScriptReference reference = null;
             // A non-null Path wins, and Name and Assembly are then ignored.
             if (Path == null)
             {
-                reference = new ScriptReference(Name, Assembly);
+                return new ScriptReference(Name, Assembly);
             }
             else
             {
-                reference = new ScriptReference(Path);
+                return new ScriptReference(Path);
             }
-
-            return reference;
         }
         /// <summary>
         /// Sorts by ScriptOrder alone, so equal orders compare as equal. A null or
